@@ -53,7 +53,7 @@ namespace UnityEngine
 		/// </summary>
 		public T AddComponent<T>() where T : Component, new()
 		{
-			var component = new T { gameObject = this, name = name };
+			var component = new T { gameObject = this };
 			components.Add(component);
 			typeof(T).GetMethod("Awake", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
 			return component;
