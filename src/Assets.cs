@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using HarmonyLib;
 using UnityEngine;
@@ -19,6 +20,9 @@ namespace MelriDor
 		public static GameObject[] TES_prefabs = null;
 		public static Recipe[] TES_recipes = null;
 
+		// The bundle reads from this stream until it is unloaded, so it is closed only then.
+		private static Stream resourceStream = null;
+
 		static AssetBundle GetAssetBundleFromResources(string filename)
 		{
 			var execAssembly = Assembly.GetExecutingAssembly();
@@ -27,9 +31,9 @@ namespace MelriDor
 			var resourceName = execAssembly.GetManifestResourceNames()
 				.Single(str => str.EndsWith(filename));
 
-			var stream = execAssembly.GetManifestResourceStream(resourceName);
+			resourceStream = execAssembly.GetManifestResourceStream(resourceName);
 
-			return AssetBundle.LoadFromStream(stream);
+			return AssetBundle.LoadFromStream(resourceStream);
 		}
 
 		public static void LoadAssets()
@@ -45,6 +49,7 @@ namespace MelriDor
 			if (assetBundle == null)
 			{
 				Debug.Log("Failed to load AssetBundle " + TES_resourceName);
+				resourceStream.Dispose();
 				return;
 			}
 
@@ -56,6 +61,7 @@ namespace MelriDor
 			// Passing false frees the bundle itself but keeps the prefabs and recipes already
 			// loaded from it alive.
 			assetBundle.Unload(false);
+			resourceStream.Dispose();
 
 			assetsLoaded = true;
 		}
@@ -66,6 +72,11 @@ namespace MelriDor
 			public static void Postfix(ObjectDB __instance)
 			{
 				LoadAssets();
+				// A bundle that failed to load leaves nothing to add.
+				if (TES_prefabs == null)
+				{
+					return;
+				}
 
 				foreach (var itemPrefab in TES_prefabs)
 				{
@@ -105,6 +116,10 @@ namespace MelriDor
 			public static bool Prefix(ZNetScene __instance)
 			{
 				LoadAssets();
+				if (TES_prefabs == null)
+				{
+					return true;
+				}
 
 				foreach (GameObject prefab in TES_prefabs)
 				{

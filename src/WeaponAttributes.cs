@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using HarmonyLib;
 
@@ -55,6 +56,7 @@ namespace MelriDor
 				"Staff_2H_02_FA",
 				"Staff_2H_03_FA",
 				"Staff_2H_04_FA",
+				"Staff_2H_05_FA",
 		};
 
 		private static string[] hammers2H = new string[]
@@ -123,6 +125,16 @@ namespace MelriDor
 			if (itemColor != null)
 			{
 				foreach (var item in axes2H)
+				{
+					ReplaceEffectsWith(ObjectDB.instance.GetItemPrefab(item), itemColor);
+				}
+			}
+
+			// 2-Handed staffs and hammers: iron sledge
+			itemColor = ZNetScene.instance.GetPrefab("SledgeIron");
+			if (itemColor != null)
+			{
+				foreach (var item in staves2H.Concat(hammers2H))
 				{
 					ReplaceEffectsWith(ObjectDB.instance.GetItemPrefab(item), itemColor);
 				}

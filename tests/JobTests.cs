@@ -104,12 +104,11 @@ namespace MelriDor.Tests
 		[Fact]
 		public void EachWeaponGroupTakesTheEffectsOfAGameWeapon()
 		{
-			var staffEffect = Item("Staff_2H_01_FA").m_hitEffect;
 			Program.StartGame(vanilla);
 
 			Assert.Same(Shared(ZNetScene.instance.GetPrefab("SwordSilver")).m_hitEffect, Item("Sword_1H_03_FA").m_hitEffect);
 			Assert.Same(Shared(ZNetScene.instance.GetPrefab("BattleaxeCrystal")).m_blockEffect, Item("Axe2H_02_FA").m_blockEffect);
-			Assert.Same(staffEffect, Item("Staff_2H_01_FA").m_hitEffect);
+			Assert.Same(Shared(ZNetScene.instance.GetPrefab("SledgeIron")).m_hitEffect, Item("Staff_2H_05_FA").m_hitEffect);
 		}
 
 		[Fact]
