@@ -80,7 +80,7 @@ namespace MelriDor
 		}
 
 		public static void FixWeaponAttributes()
-{
+		{
 			// Both databases are needed for the lookups below, so without either one nothing is
 			// changed.
 			if (ZNetScene.instance == null || ObjectDB.instance == null)
@@ -89,54 +89,54 @@ namespace MelriDor
 			}
 
 			// 1-Handed swords: silver
-			var itemColor = ZNetScene.instance.GetPrefab("SwordSilver");
+			var sourceWeapon = ZNetScene.instance.GetPrefab("SwordSilver");
 			// A missing source weapon leaves that whole group unchanged, but every listed name
 			// must resolve to an item prefab.
-			if (itemColor != null)
+			if (sourceWeapon != null)
 			{
 				foreach (var item in swords1H)
 				{
-					ReplaceEffectsWith(ObjectDB.instance.GetItemPrefab(item), itemColor);
+					ReplaceEffectsWith(ObjectDB.instance.GetItemPrefab(item), sourceWeapon);
 				}
 			}
 
 			// 2-Handed swords: crystal
-			itemColor = ZNetScene.instance.GetPrefab("BattleaxeCrystal");
-			if (itemColor != null)
+			sourceWeapon = ZNetScene.instance.GetPrefab("BattleaxeCrystal");
+			if (sourceWeapon != null)
 			{
 				foreach (var item in swords2H)
 				{
-					ReplaceEffectsWith(ObjectDB.instance.GetItemPrefab(item), itemColor);
+					ReplaceEffectsWith(ObjectDB.instance.GetItemPrefab(item), sourceWeapon);
 				}
 			}
 
 			// 1-Handed axes: black metal
-			itemColor = ZNetScene.instance.GetPrefab("AxeBlackMetal");
-			if (itemColor != null)
+			sourceWeapon = ZNetScene.instance.GetPrefab("AxeBlackMetal");
+			if (sourceWeapon != null)
 			{
 				foreach (var item in axes1H)
 				{
-					ReplaceEffectsWith(ObjectDB.instance.GetItemPrefab(item), itemColor);
+					ReplaceEffectsWith(ObjectDB.instance.GetItemPrefab(item), sourceWeapon);
 				}
 			}
 
 			// 2-Handed axes: crystal
-			itemColor = ZNetScene.instance.GetPrefab("BattleaxeCrystal");
-			if (itemColor != null)
+			sourceWeapon = ZNetScene.instance.GetPrefab("BattleaxeCrystal");
+			if (sourceWeapon != null)
 			{
 				foreach (var item in axes2H)
 				{
-					ReplaceEffectsWith(ObjectDB.instance.GetItemPrefab(item), itemColor);
+					ReplaceEffectsWith(ObjectDB.instance.GetItemPrefab(item), sourceWeapon);
 				}
 			}
 
 			// 2-Handed staffs and hammers: iron sledge
-			itemColor = ZNetScene.instance.GetPrefab("SledgeIron");
-			if (itemColor != null)
+			sourceWeapon = ZNetScene.instance.GetPrefab("SledgeIron");
+			if (sourceWeapon != null)
 			{
 				foreach (var item in staves2H.Concat(hammers2H))
 				{
-					ReplaceEffectsWith(ObjectDB.instance.GetItemPrefab(item), itemColor);
+					ReplaceEffectsWith(ObjectDB.instance.GetItemPrefab(item), sourceWeapon);
 				}
 			}
 
