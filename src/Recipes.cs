@@ -1,6 +1,4 @@
 using UnityEngine;
-using static ItemDrop;
-using static Skills;
 
 namespace MelriDor
 {

@@ -147,13 +147,6 @@ public class CraftingStation : MonoBehaviour
 }
 
 /// <summary>
-/// The player's skills; none is used.
-/// </summary>
-public class Skills
-{
-}
-
-/// <summary>
 /// The game's words, by key.
 /// </summary>
 public class Localization
