@@ -11,14 +11,14 @@ using Xunit;
 namespace MelriDor.Tests
 {
 	/// <summary>
-	/// Runs the add-on's jobs as the example joins them: the plug-in applies the patches once, then
+	/// Runs the add-on as the example joins it: the plug-in applies the patches once, then
 	/// each test wakes a scene and an item database over the game's prefabs.
 	/// </summary>
-	public class JobTests
+	public class PluginTests
 	{
 		private static readonly string[] vanilla = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "vanilla.txt"));
 
-		static JobTests()
+		static PluginTests()
 		{
 			new GameObject("BepInEx").AddComponent<Plugin>();
 		}
