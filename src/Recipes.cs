@@ -34,34 +34,34 @@ namespace MelriDor
         /// </summary>
         private static void CreateRecipe(ObjectDB odb, string itemPrefab, CraftingStation station, int stationLevel, int maxLevel, Piece.Requirement[] reqs)
         {
-            ItemDrop id = GetItemDrop(itemPrefab);
-            if (id == null)
+            ItemDrop itemDrop = GetItemDrop(itemPrefab);
+            if (itemDrop == null)
             {
                 Debug.Log("TWS ERROR: Failed to create recipe for " + itemPrefab + " - prefab/itemdrop not found");
                 return;
             }
-            Debug.Log("Adding Recipe entry for item drop '" + id.m_itemData.m_shared.m_name + "'");
+            Debug.Log("Adding Recipe entry for item drop '" + itemDrop.m_itemData.m_shared.m_name + "'");
             // Max quality lives on the shared item data, so every recipe for this prefab and every
             // copy of the item sees the same upgrade cap. With maxLevel 4, an item can be upgraded
             // three times past its crafted level.
-            id.m_itemData.m_shared.m_maxQuality = maxLevel;
-            Recipe re = ScriptableObject.CreateInstance<Recipe>();
-            re.m_enabled = true;
-            re.m_item = id;
-            re.m_craftingStation = station;
+            itemDrop.m_itemData.m_shared.m_maxQuality = maxLevel;
+            Recipe recipe = ScriptableObject.CreateInstance<Recipe>();
+            recipe.m_enabled = true;
+            recipe.m_item = itemDrop;
+            recipe.m_craftingStation = station;
             // The crafting station is also set as the repair station, so these items are repaired
             // at the same forge that makes them.
-            re.m_repairStation = station;
+            recipe.m_repairStation = station;
             // The station has to reach this level before the recipe is offered. Every call here
             // passes 4.
-            re.m_minStationLevel = stationLevel;
+            recipe.m_minStationLevel = stationLevel;
             // Each craft yields exactly one item.
-            re.m_amount = 1;
+            recipe.m_amount = 1;
             // Each requirement uses m_amount for the first craft and m_amountPerLevel for each
             // upgrade. The array is stored as given, not copied, so a null m_resItem from a failed
             // lookup stays in the recipe.
-            re.m_resources = reqs;
-            odb.m_recipes.Add(re);
+            recipe.m_resources = reqs;
+            odb.m_recipes.Add(recipe);
         }
 
         /// <summary>
