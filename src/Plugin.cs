@@ -4,7 +4,8 @@ using HarmonyLib;
 namespace MelriDor
 {
 	/// <summary>
-	/// The entry point: BepInEx loads this plug-in, and its Awake applies the add-on's Harmony patches.
+	/// The entry point: BepInEx loads this plug-in, and its Awake applies the add-on's Harmony
+	/// patches.
 	/// </summary>
 	[BepInPlugin(GUID, "MelriDor", "1.0.0")]
 	public class Plugin : BaseUnityPlugin
